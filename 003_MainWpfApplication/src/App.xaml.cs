@@ -1,0 +1,26 @@
+using System.Windows;
+
+namespace MainWpfApplication
+{
+    /// <summary>
+    /// Логика взаимодействия для App.xaml
+    /// </summary>
+    public partial class App : Application
+    {
+        /// <summary>
+        /// The theme is merged before the language, so on a key present in both, the language
+        /// dictionary wins.
+        /// </summary>
+        private void Application_Startup(object sender, StartupEventArgs e)
+        {
+            //получить подходящий для установки словарь
+            var dict = ResourceUtil.GetAppropriateDictionary();
+            //получить подходящий для установки Язык
+            var lang = ResourceUtil.GetAppropriateLanguage();
+            //убедиться, что что-то загружено
+            if (dict != null) Resources.MergedDictionaries.Add(dict);
+            //убедиться, что что-то загружено
+            if (lang != null) Resources.MergedDictionaries.Add(lang);
+        }
+    }
+}
