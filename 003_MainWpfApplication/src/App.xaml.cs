@@ -14,11 +14,11 @@ namespace MainWpfApplication
         private void Application_Startup(object sender, StartupEventArgs e)
         {
             //получить подходящий для установки словарь
-            var dict = ResourceUtil.GetAppropriateDictionary();
+            var style = ResourceUtil.GetAppropriateStyle();
             //получить подходящий для установки Язык
             var lang = ResourceUtil.GetAppropriateLanguage();
             //убедиться, что что-то загружено
-            if (dict != null) Resources.MergedDictionaries.Add(dict);
+            if (style != null) Resources.MergedDictionaries.Add(style);
             //убедиться, что что-то загружено
             if (lang != null) Resources.MergedDictionaries.Add(lang);
         }

@@ -36,7 +36,7 @@ namespace MainWpfApplication
         /// <summary>
         /// получить подходящий для установки словарь
         /// </summary>
-        public static ResourceDictionary GetAppropriateDictionary()
+        public static ResourceDictionary GetAppropriateStyle()
         {
             //получить директорию со стилями
             string folder = ConfigurationSettings.AppSettings["stylefolderpath"];
@@ -56,10 +56,10 @@ namespace MainWpfApplication
                 // GetType returns null when ResourceClassPath is not in the assembly, so the
                 // constructor lookup below then throws.
                 Type type = assembly.GetType(attribute.ResourceClassPath);
-                ConstructorInfo c = type.GetConstructor(Type.EmptyTypes);
+                ConstructorInfo constructor = type.GetConstructor(Type.EmptyTypes);
                 // The type needs a public parameterless constructor; a class not deriving from
                 // ResourceDictionary gives null here.
-                ResourceDictionary resource = c.Invoke(new object[0]) as ResourceDictionary;
+                ResourceDictionary resource = constructor.Invoke(new object[0]) as ResourceDictionary;
                 return resource;
             }
             else return null;
@@ -86,8 +86,8 @@ namespace MainWpfApplication
             {
                 Assembly assembly = AvailableDictionaries[attribute];
                 Type type = assembly.GetType(attribute.ResourceClassPath);
-                ConstructorInfo c = type.GetConstructor(Type.EmptyTypes);
-                ResourceDictionary resource = c.Invoke(new object[0]) as ResourceDictionary;
+                ConstructorInfo constructor = type.GetConstructor(Type.EmptyTypes);
+                ResourceDictionary resource = constructor.Invoke(new object[0]) as ResourceDictionary;
                 return resource;
             }
             else return null;
@@ -108,8 +108,8 @@ namespace MainWpfApplication
             {
                 Assembly assembly = AvailableTypes[attribute];
                 Type type = assembly.GetType(attribute.ResourceClassPath);
-                ConstructorInfo c = type.GetConstructor(Type.EmptyTypes);
-                ResourceDictionary resource = c.Invoke(new object[0]) as ResourceDictionary;
+                ConstructorInfo constructor = type.GetConstructor(Type.EmptyTypes);
+                ResourceDictionary resource = constructor.Invoke(new object[0]) as ResourceDictionary;
                 return resource;
             }
             else return null;
@@ -133,11 +133,11 @@ namespace MainWpfApplication
                 {
                     // LoadFile loads by exact path, so the same file found again in another call
                     // gives a distinct assembly.
-                    Assembly styleAssembly = Assembly.LoadFile(dll.FullName);
-                    object[] attributes = styleAssembly.GetCustomAttributes(true);
+                    Assembly assembly = Assembly.LoadFile(dll.FullName);
+                    object[] attributes = assembly.GetCustomAttributes(true);
                     var suitableAttributes = attributes.Where(item => item is IResourceAttribute);
                     foreach (IResourceAttribute resourceAttribute in suitableAttributes)
-                        resource.Add(resourceAttribute, styleAssembly);
+                        resource.Add(resourceAttribute, assembly);
                 }
                 catch { }
             }

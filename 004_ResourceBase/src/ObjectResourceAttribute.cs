@@ -10,8 +10,8 @@ namespace ResourceBase {
         /// <summary>
         /// Any number may be declared per assembly; only Name is required.
         /// </summary>
-        public ObjectResourceAttribute(string Name) {
-            this.Name = Name;
+        public ObjectResourceAttribute(string name) {
+            this.Name = name;
         }
     }
 }
