@@ -59,8 +59,7 @@ namespace MainWpfApplication
                 ConstructorInfo constructor = type.GetConstructor(Type.EmptyTypes);
                 // The type needs a public parameterless constructor; a class not deriving from
                 // ResourceDictionary gives null here.
-                ResourceDictionary resource = constructor.Invoke(new object[0]) as ResourceDictionary;
-                return resource;
+                return constructor.Invoke(new object[0]) as ResourceDictionary;
             }
             else return null;
         }
@@ -80,15 +79,14 @@ namespace MainWpfApplication
             IResourceAttribute attribute =
                 AvailableDictionaries.Keys.FirstOrDefault(
                     item =>
-                        (item as LocalizationResourceAttribute) != null &&
-                        ((LocalizationResourceAttribute)item).Culture.Equals(currentCulture));
+                        item is LocalizationResourceAttribute localization &&
+                        localization.Culture.Equals(currentCulture));
             if (attribute != null)
             {
                 Assembly assembly = AvailableDictionaries[attribute];
                 Type type = assembly.GetType(attribute.ResourceClassPath);
                 ConstructorInfo constructor = type.GetConstructor(Type.EmptyTypes);
-                ResourceDictionary resource = constructor.Invoke(new object[0]) as ResourceDictionary;
-                return resource;
+                return constructor.Invoke(new object[0]) as ResourceDictionary;
             }
             else return null;
         }
@@ -109,8 +107,7 @@ namespace MainWpfApplication
                 Assembly assembly = AvailableTypes[attribute];
                 Type type = assembly.GetType(attribute.ResourceClassPath);
                 ConstructorInfo constructor = type.GetConstructor(Type.EmptyTypes);
-                ResourceDictionary resource = constructor.Invoke(new object[0]) as ResourceDictionary;
-                return resource;
+                return constructor.Invoke(new object[0]) as ResourceDictionary;
             }
             else return null;
         }
@@ -122,7 +119,7 @@ namespace MainWpfApplication
         {
             // The folder is resolved against the executable's directory, so a relative setting
             // does not depend on the working directory.
-            DirectoryInfo folder = new DirectoryInfo(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), path));
+            DirectoryInfo folder = new DirectoryInfo(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), path));
             // Throws DirectoryNotFoundException when the folder is missing, outside the per-file
             // catch.
             foreach (FileInfo dll in folder.GetFiles())
